@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class girar : MonoBehaviour
+{
+	public girar()
+	{
+	}
+	public virtual void Update()
+	{
+		// These are degrees per frame, not scaled by time, so the spin speed follows the frame
+		// rate.
+		this.transform.Rotate((float) this.girarx, (float) this.girary, (float) this.girarz);
+	}
+}
