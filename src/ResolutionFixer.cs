@@ -4,6 +4,19 @@ using UnityEngine;
 [Serializable]
 public partial class ResolutionFixer : MonoBehaviour
 {
+	public Transform MainCamera;
+	public float WorkingXorRatio;
+	public float WorkingYorRatio;
+	public bool ChangeX;
+	public bool ChangeY;
+	public bool ChangeXRotated;
+	public bool ChangeYRotated;
+	public int HeightStore;
+	public int WidthStore;
+	public float ratiox;
+	public float ratioy;
+	public float xdistance;
+	public float newxdistance;
 	public ResolutionFixer()
 	{
 	}

@@ -4,6 +4,9 @@ using UnityEngine;
 [Serializable]
 public partial class girar : MonoBehaviour
 {
+	public int girarx;
+	public int girary;
+	public int girarz;
 	public girar()
 	{
 	}

@@ -4,6 +4,7 @@ using UnityEngine;
 [Serializable]
 public partial class sonido : MonoBehaviour
 {
+	public AudioClip impact;
 	public sonido()
 	{
 	}
