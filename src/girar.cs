@@ -14,6 +14,6 @@ public partial class girar : MonoBehaviour
 	{
 		// These are degrees per frame, not scaled by time, so the spin speed follows the frame
 		// rate.
-		this.transform.Rotate((float) this.girarx, (float) this.girary, (float) this.girarz);
+		this.transform.Rotate(this.girarx, this.girary, this.girarz);
 	}
 }
