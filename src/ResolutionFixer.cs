@@ -57,18 +57,18 @@ public partial class ResolutionFixer : MonoBehaviour
 			this.transform.localScale = newscale;
 			this.xdistance = this.transform.position.y - this.MainCamera.position.y;
 			this.newxdistance = this.xdistance * (this.ratioy / this.ratiox);
-			var newxpos = this.transform.position.y + (this.newxdistance - this.xdistance);
+			var newypos = this.transform.position.y + (this.newxdistance - this.xdistance);
 			var newpos = this.transform.position;
-			newpos.y = newxpos;
+			newpos.y = newypos;
 			this.transform.position = newpos;
 		}
 		if (this.ChangeXRotated)
 		{
 			// For an object turned 90 degrees, its local y lies along screen x, so y is scaled but
 			// x is moved.
-			var newscalex = this.transform.localScale.y * this.ratiox / this.ratioy;
+			var newscaley = this.transform.localScale.y * this.ratiox / this.ratioy;
 			var newscale = this.transform.localScale;
-			newscale.y = newscalex;
+			newscale.y = newscaley;
 			this.transform.localScale = newscale;
 			this.xdistance = this.transform.position.x - this.MainCamera.position.x;
 			this.newxdistance = this.xdistance * (this.ratiox / this.ratioy);
@@ -80,15 +80,15 @@ public partial class ResolutionFixer : MonoBehaviour
 		if (this.ChangeYRotated)
 		{
 			// Here local x lies along screen y.
-			var newscaley = this.transform.localScale.x * this.ratioy / this.ratiox;
+			var newscalex = this.transform.localScale.x * this.ratioy / this.ratiox;
 			var newscale = this.transform.localScale;
-			newscale.x = newscaley;
+			newscale.x = newscalex;
 			this.transform.localScale = newscale;
 			this.xdistance = this.transform.position.y - this.MainCamera.position.y;
 			this.newxdistance = this.xdistance * (this.ratioy / this.ratiox);
-			var newxpos = this.transform.position.y + (this.newxdistance - this.xdistance);
+			var newypos = this.transform.position.y + (this.newxdistance - this.xdistance);
 			var newpos = this.transform.position;
-			newpos.y = newxpos;
+			newpos.y = newypos;
 			this.transform.position = newpos;
 		}
 	}
