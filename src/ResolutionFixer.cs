@@ -17,9 +17,6 @@ public partial class ResolutionFixer : MonoBehaviour
 	public float ratioy;
 	public float xdistance;
 	public float newxdistance;
-	public ResolutionFixer()
-	{
-	}
 	/// <summary>
 	/// Runs once, so later changes to the screen size are not picked up. The flags are independent:
 	/// each enabled block reads the transform left by the blocks before it, so several flags

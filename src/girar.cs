@@ -7,9 +7,6 @@ public partial class girar : MonoBehaviour
 	public int girarx;
 	public int girary;
 	public int girarz;
-	public girar()
-	{
-	}
 	public virtual void Update()
 	{
 		// These are degrees per frame, not scaled by time, so the spin speed follows the frame

@@ -5,9 +5,6 @@ using UnityEngine;
 public partial class sonido : MonoBehaviour
 {
 	public AudioClip impact;
-	public sonido()
-	{
-	}
 	public virtual void OnCollisionEnter(Collision hit)
 	{
 		// Needs an AudioSource on this same object.
